@@ -1,0 +1,265 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class QuadraticSolver : MonoBehaviour
+{
+	[NonSerialized]
+	public static int calcular;
+
+	public float vala;
+
+	public float valb;
+
+	public float valc;
+
+	public float quad;
+
+	public float FourAC;
+
+	public float delta;
+
+	public float raiz;
+
+	public float TwoA;
+
+	public float linha;
+
+	public float linha2;
+
+	public int tipoa;
+
+	public int tipob;
+
+	public int tipoc;
+
+	public virtual void Start()
+	{
+		calcular = 0;
+		tipoa = 0;
+		tipob = 0;
+		tipoc = 0;
+	}
+
+	public virtual void Update()
+	{
+		float num = (float)Screen.width - (float)Screen.width / 1.04f;
+		Vector2 pixelOffset = GetComponent<GUIText>().pixelOffset;
+		pixelOffset.x = num;
+		Vector2 vector2 = (GetComponent<GUIText>().pixelOffset = pixelOffset);
+		int num2 = Screen.height - Screen.height / 6;
+		Vector2 pixelOffset2 = GetComponent<GUIText>().pixelOffset;
+		float num3 = num2;
+		pixelOffset2.y = num3;
+		Vector2 vector3 = (GetComponent<GUIText>().pixelOffset = pixelOffset2);
+		if (botao.valora == 0)
+		{
+			display.FirstOperand = "a";
+		}
+		if (botao.valorb == 0)
+		{
+			display.SecondOperand = "b";
+		}
+		if (botao.valorc == 0)
+		{
+			display.ThirdOperand = "c";
+		}
+		if (botao.menos2 == 1)
+		{
+			display.FourthOperand = string.Empty;
+		}
+		if (botao.menos2 == 0)
+		{
+			display.FourthOperand = "+";
+		}
+		if (botao.menos3 == 1)
+		{
+			display.FifthOperand = string.Empty;
+		}
+		if (botao.menos3 == 0)
+		{
+			display.FifthOperand = "+";
+		}
+		if (calcular == 0)
+		{
+			GetComponent<GUIText>().fontSize = Screen.width / 13;
+			GetComponent<GUIText>().text = display.FirstOperand + "X² " + display.FourthOperand + display.SecondOperand + "X " + display.FifthOperand + display.ThirdOperand + " = 0";
+		}
+		if (calcular != 1)
+		{
+			return;
+		}
+		GetComponent<GUIText>().fontSize = Screen.width / 14;
+		vala = float.Parse(display.FirstOperand);
+		valb = float.Parse(display.SecondOperand);
+		valc = float.Parse(display.ThirdOperand);
+		if (vala >= 0f)
+		{
+			tipoa = 0;
+		}
+		else
+		{
+			tipoa = 1;
+		}
+		if (valb >= 0f)
+		{
+			tipob = 0;
+		}
+		else
+		{
+			tipob = 1;
+		}
+		if (valc >= 0f)
+		{
+			tipoc = 0;
+		}
+		else
+		{
+			tipoc = 1;
+		}
+		if (tipoa == 0 && tipob == 0 && tipoc == 0)
+		{
+			quad = valb * valb;
+			FourAC = 4f * vala * valc;
+			delta = quad - FourAC;
+			raiz = Mathf.Sqrt(delta);
+			TwoA = 2f * vala;
+			linha = (-1f * valb + raiz) / TwoA;
+			linha2 = (-1f * valb - raiz) / TwoA;
+			if ((double)delta >= 0.0)
+			{
+				GetComponent<GUIText>().text = display.FirstOperand + "X² " + display.FourthOperand + display.SecondOperand + "X " + display.FifthOperand + display.ThirdOperand + " = 0\n" + "∆ = b² – 4.a.c\n" + "∆ = " + valb + "² – 4." + vala + "." + valc + "\n" + "∆ = " + quad + " – " + FourAC + "\n" + "∆ = " + delta + "\n\n" + "x = (– b ± √∆) / 2.a\n" + "x = (– " + valb + " ± √" + delta + ") / 2." + vala + "\n" + "x = (– " + valb + " ± " + raiz + ") / " + TwoA + "\n\n" + "x' = (– " + valb + " + " + raiz + ") / " + TwoA + "\n" + "x' = " + linha + "\n\n" + "x'' = (– " + valb + " – " + raiz + ") / " + TwoA + "\n" + "x'' = " + linha2 + "\n\n";
+			}
+			else
+			{
+				GetComponent<GUIText>().text = display.FirstOperand + "X² " + display.FourthOperand + display.SecondOperand + "X " + display.FifthOperand + display.ThirdOperand + " = 0\n" + "∆ = b² – 4.a.c\n" + "∆ = " + valb + "² – 4." + vala + "." + valc + "\n" + "∆ = " + quad + " – " + FourAC + "\n" + "∆ = " + delta + "\n\n" + "Não pertence ao conjunto \ndos números Reais.";
+			}
+		}
+		if (tipoa == 1 && tipob == 0 && tipoc == 0)
+		{
+			quad = valb * valb;
+			FourAC = -4f * vala * valc;
+			delta = quad + FourAC;
+			raiz = Mathf.Sqrt(delta);
+			TwoA = 2f * vala;
+			linha = (-1f * valb + raiz) / TwoA;
+			linha2 = (-1f * valb - raiz) / TwoA;
+			if ((double)delta >= 0.0)
+			{
+				GetComponent<GUIText>().text = display.FirstOperand + "X² " + display.FourthOperand + display.SecondOperand + "X " + display.FifthOperand + display.ThirdOperand + " = 0\n" + "∆ = b² – 4.a.c\n" + "∆ = " + valb + "² – 4.(" + vala + ")." + valc + "\n" + "∆ = " + quad + " + " + FourAC + "\n" + "∆ = " + delta + "\n\n" + "x = (– b ± √∆) / 2.a\n" + "x = (– " + valb + " ± √" + delta + ") / 2.(" + vala + ")\n" + "x = (– " + valb + " ± " + raiz + ") / " + TwoA + "\n\n" + "x' = (– " + valb + " + " + raiz + ") / " + TwoA + "\n" + "x' = " + linha + "\n\n" + "x'' = (– " + valb + " – " + raiz + ") / " + TwoA + "\n" + "x'' = " + linha2 + "\n\n";
+			}
+			else
+			{
+				GetComponent<GUIText>().text = display.FirstOperand + "X² " + display.FourthOperand + display.SecondOperand + "X " + display.FifthOperand + display.ThirdOperand + " = 0\n" + "∆ = b² – 4.a.c\n" + "∆ = " + valb + "² – 4.(" + vala + ")." + valc + "\n" + "∆ = " + quad + " + " + FourAC + "\n" + "∆ = " + delta + "\n\n" + "Não pertence ao conjunto \ndos números Reais.";
+			}
+		}
+		if (tipoa == 0 && tipob == 1 && tipoc == 0)
+		{
+			quad = valb * valb;
+			FourAC = 4f * vala * valc;
+			delta = quad - FourAC;
+			raiz = Mathf.Sqrt(delta);
+			TwoA = 2f * vala;
+			linha = (-1f * valb + raiz) / TwoA;
+			linha2 = (-1f * valb - raiz) / TwoA;
+			if ((double)delta >= 0.0)
+			{
+				GetComponent<GUIText>().text = display.FirstOperand + "X² " + display.FourthOperand + display.SecondOperand + "X " + display.FifthOperand + display.ThirdOperand + " = 0\n" + "∆ = b² – 4.a.c\n" + "∆ = (" + valb + ")² – 4." + vala + "." + valc + "\n" + "∆ = " + quad + " - " + FourAC + "\n" + "∆ = " + delta + "\n\n" + "x = (– b ± √∆) / 2.a\n" + "x = (– (" + valb + ") ± √" + delta + ") / 2." + vala + "\n" + "x = ( " + valb * -1f + " ± " + raiz + ") / " + TwoA + "\n\n" + "x' = ( " + valb * -1f + " + " + raiz + ") / " + TwoA + "\n" + "x' = " + linha + "\n\n" + "x'' = ( " + valb * -1f + " – " + raiz + ") / " + TwoA + "\n" + "x'' = " + linha2 + "\n\n";
+			}
+			else
+			{
+				GetComponent<GUIText>().text = display.FirstOperand + "X² " + display.FourthOperand + display.SecondOperand + "X " + display.FifthOperand + display.ThirdOperand + " = 0\n" + "∆ = b² – 4.a.c\n" + "∆ = (" + valb + ")² – 4." + vala + "." + valc + "\n" + "∆ = " + quad + " - " + FourAC + "\n" + "∆ = " + delta + "\n\n" + "Não pertence ao conjunto \ndos números Reais.";
+			}
+		}
+		if (tipoa == 0 && tipob == 0 && tipoc == 1)
+		{
+			quad = valb * valb;
+			FourAC = -4f * vala * valc;
+			delta = quad + FourAC;
+			raiz = Mathf.Sqrt(delta);
+			TwoA = 2f * vala;
+			linha = (-1f * valb + raiz) / TwoA;
+			linha2 = (-1f * valb - raiz) / TwoA;
+			if ((double)delta >= 0.0)
+			{
+				GetComponent<GUIText>().text = display.FirstOperand + "X² " + display.FourthOperand + display.SecondOperand + "X " + display.FifthOperand + display.ThirdOperand + " = 0\n" + "∆ = b² – 4.a.c\n" + "∆ = " + valb + "² – 4." + vala + ".(" + valc + ")\n" + "∆ = " + quad + " + " + FourAC + "\n" + "∆ = " + delta + "\n\n" + "x = (– b ± √∆) / 2.a\n" + "x = (– " + valb + " ± √" + delta + ") / 2." + vala + "\n" + "x = (- " + valb + " ± " + raiz + ") / " + TwoA + "\n\n" + "x' = (- " + valb + " + " + raiz + ") / " + TwoA + "\n" + "x' = " + linha + "\n\n" + "x'' = (- " + valb + " – " + raiz + ") / " + TwoA + "\n" + "x'' = " + linha2 + "\n\n";
+			}
+			else
+			{
+				GetComponent<GUIText>().text = display.FirstOperand + "X² " + display.FourthOperand + display.SecondOperand + "X " + display.FifthOperand + display.ThirdOperand + " = 0\n" + "∆ = b² – 4.a.c\n" + "∆ = " + valb + "² – 4." + vala + ".(" + valc + ")\n" + "∆ = " + quad + " + " + FourAC + "\n" + "∆ = " + delta + "\n\n" + "Não pertence ao conjunto \ndos números Reais.";
+			}
+		}
+		if (tipoa == 1 && tipob == 1 && tipoc == 0)
+		{
+			quad = valb * valb;
+			FourAC = -4f * vala * valc;
+			delta = quad + FourAC;
+			raiz = Mathf.Sqrt(delta);
+			TwoA = 2f * vala;
+			linha = (-1f * valb + raiz) / TwoA;
+			linha2 = (-1f * valb - raiz) / TwoA;
+			if ((double)delta >= 0.0)
+			{
+				GetComponent<GUIText>().text = display.FirstOperand + "X² " + display.FourthOperand + display.SecondOperand + "X " + display.FifthOperand + display.ThirdOperand + " = 0\n" + "∆ = b² – 4.a.c\n" + "∆ = (" + valb + ")² – 4.(" + vala + ")." + valc + "\n" + "∆ = " + quad + " + " + FourAC + "\n" + "∆ = " + delta + "\n\n" + "x = (– b ± √∆) / 2.a\n" + "x = (– (" + valb + ") ± √" + delta + ") / 2.(" + vala + ")\n" + "x = ( " + valb * -1f + " ± " + raiz + ") / " + TwoA + "\n\n" + "x' = ( " + valb * -1f + " + " + raiz + ") / " + TwoA + "\n" + "x' = " + linha + "\n\n" + "x'' = ( " + valb * -1f + " – " + raiz + ") / " + TwoA + "\n" + "x'' = " + linha2 + "\n\n";
+			}
+			else
+			{
+				GetComponent<GUIText>().text = display.FirstOperand + "X² " + display.FourthOperand + display.SecondOperand + "X " + display.FifthOperand + display.ThirdOperand + " = 0\n" + "∆ = b² – 4.a.c\n" + "∆ = (" + valb + ")² – 4.(" + vala + ")." + valc + "\n" + "∆ = " + quad + " + " + FourAC + "\n" + "∆ = " + delta + "\n\n" + "Não pertence ao conjunto \ndos números Reais.";
+			}
+		}
+		if (tipoa == 1 && tipob == 0 && tipoc == 1)
+		{
+			quad = valb * valb;
+			FourAC = 4f * vala * valc;
+			delta = quad - FourAC;
+			raiz = Mathf.Sqrt(delta);
+			TwoA = 2f * vala;
+			linha = (-1f * valb + raiz) / TwoA;
+			linha2 = (-1f * valb - raiz) / TwoA;
+			if ((double)delta >= 0.0)
+			{
+				GetComponent<GUIText>().text = display.FirstOperand + "X² " + display.FourthOperand + display.SecondOperand + "X " + display.FifthOperand + display.ThirdOperand + " = 0\n" + "∆ = b² – 4.a.c\n" + "∆ = " + valb + "² – 4.(" + vala + ").(" + valc + ")\n" + "∆ = " + quad + " - " + FourAC + "\n" + "∆ = " + delta + "\n\n" + "x = (– b ± √∆) / 2.a\n" + "x = (– " + valb + " ± √" + delta + ") / 2.(" + vala + ")\n" + "x = (- " + valb + " ± " + raiz + ") / " + TwoA + "\n\n" + "x' = (- " + valb + " + " + raiz + ") / " + TwoA + "\n" + "x' = " + linha + "\n\n" + "x'' = (- " + valb + " – " + raiz + ") / " + TwoA + "\n" + "x'' = " + linha2 + "\n\n";
+			}
+			else
+			{
+				GetComponent<GUIText>().text = display.FirstOperand + "X² " + display.FourthOperand + display.SecondOperand + "X " + display.FifthOperand + display.ThirdOperand + " = 0\n" + "∆ = b² – 4.a.c\n" + "∆ = " + valb + "² – 4.(" + vala + ").(" + valc + ")\n" + "∆ = " + quad + " - " + FourAC + "\n" + "∆ = " + delta + "\n\n" + "Não pertence ao conjunto \ndos números Reais.";
+			}
+		}
+		if (tipoa == 0 && tipob == 1 && tipoc == 1)
+		{
+			quad = valb * valb;
+			FourAC = -4f * vala * valc;
+			delta = quad + FourAC;
+			raiz = Mathf.Sqrt(delta);
+			TwoA = 2f * vala;
+			linha = (-1f * valb + raiz) / TwoA;
+			linha2 = (-1f * valb - raiz) / TwoA;
+			if ((double)delta >= 0.0)
+			{
+				GetComponent<GUIText>().text = display.FirstOperand + "X² " + display.FourthOperand + display.SecondOperand + "X " + display.FifthOperand + display.ThirdOperand + " = 0\n" + "∆ = b² – 4.a.c\n" + "∆ = (" + valb + ")² – 4." + vala + ".(" + valc + ")\n" + "∆ = " + quad + " + " + FourAC + "\n" + "∆ = " + delta + "\n\n" + "x = (– b ± √∆) / 2.a\n" + "x = (– (" + valb + ") ± √" + delta + ") / 2." + vala + "\n" + "x = ( " + valb * -1f + " ± " + raiz + ") / " + TwoA + "\n\n" + "x' = ( " + valb * -1f + " + " + raiz + ") / " + TwoA + "\n" + "x' = " + linha + "\n\n" + "x'' = ( " + valb * -1f + " – " + raiz + ") / " + TwoA + "\n" + "x'' = " + linha2 + "\n\n";
+			}
+			else
+			{
+				GetComponent<GUIText>().text = display.FirstOperand + "X² " + display.FourthOperand + display.SecondOperand + "X " + display.FifthOperand + display.ThirdOperand + " = 0\n" + "∆ = b² – 4.a.c\n" + "∆ = (" + valb + ")² – 4." + vala + ".(" + valc + ")\n" + "∆ = " + quad + " + " + FourAC + "\n" + "∆ = " + delta + "\n\n" + "Não pertence ao conjunto \ndos números Reais.";
+			}
+		}
+		if (tipoa == 1 && tipob == 1 && tipoc == 1)
+		{
+			quad = valb * valb;
+			FourAC = 4f * vala * valc;
+			delta = quad - FourAC;
+			raiz = Mathf.Sqrt(delta);
+			TwoA = 2f * vala;
+			linha = (-1f * valb + raiz) / TwoA;
+			linha2 = (-1f * valb - raiz) / TwoA;
+			if ((double)delta >= 0.0)
+			{
+				GetComponent<GUIText>().text = display.FirstOperand + "X² " + display.FourthOperand + display.SecondOperand + "X " + display.FifthOperand + display.ThirdOperand + " = 0\n" + "∆ = b² – 4.a.c\n" + "∆ = (" + valb + ")² – 4.(" + vala + ").(" + valc + ")\n" + "∆ = " + quad + " - " + FourAC + "\n" + "∆ = " + delta + "\n\n" + "x = (– b ± √∆) / 2.a\n" + "x = (– (" + valb + ") ± √" + delta + ") / 2.(" + vala + ")\n" + "x = ( " + valb * -1f + " ± " + raiz + ") / " + TwoA + "\n\n" + "x' = ( " + valb * -1f + " + " + raiz + ") / " + TwoA + "\n" + "x' = " + linha + "\n\n" + "x'' = ( " + valb * -1f + " – " + raiz + ") / " + TwoA + "\n" + "x'' = " + linha2 + "\n\n";
+			}
+			else
+			{
+				GetComponent<GUIText>().text = display.FirstOperand + "X² " + display.FourthOperand + display.SecondOperand + "X " + display.FifthOperand + display.ThirdOperand + " = 0\n" + "∆ = b² – 4.a.c\n" + "∆ = (" + valb + ")² – 4.(" + vala + ").(" + valc + ")\n" + "∆ = " + quad + " - " + FourAC + "\n" + "∆ = " + delta + "\n\n" + "Não pertence ao conjunto \ndos números Reais.";
+			}
+		}
+	}
+}
