@@ -125,6 +125,9 @@ public class botao : UnityEngine.MonoBehaviour {
             formula.SelectB = 0;
             formula.SelectC = 0;
             formula.SelectionMade = 0;
+            formula.menosa = 0;
+            formula.menosb = 0;
+            formula.menosc = 0;
             cont = 0;
             display.num = string.Empty;
         }

@@ -30,6 +30,9 @@ public class PlayerTests
         Assert.Equal("aX² -5X +6 = 0", player.equation.text);
         Assert.False(player.Covered());
         Assert.Contains("buttons: Valor a, Valor b, Valor c, Calcular, Limpar", player.Screenshot());
+        // The "-" of a later coefficient leaves the sign of those entered before it alone.
+        Press("Valor b", "3", "=", "Valor c", "-", "2", "=");
+        Assert.Equal("aX² +3X -2 = 0", player.equation.text);
     }
 
     [Fact]
