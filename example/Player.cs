@@ -17,7 +17,7 @@ public class Player
 
     public Player()
     {
-        // float.Parse reads "." as the decimal point, as the keypad's "." key means.
+        // Numbers print with "." for the decimal point, as the keypad types them.
         CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
         Application.quit = false;
         LoadScene();

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using UnityEngine;
 
 [Serializable]
@@ -90,9 +91,9 @@ public class QuadraticSolver : MonoBehaviour
 			return;
 		}
 		GetComponent<GUIText>().fontSize = Screen.width / 14;
-		vala = float.Parse(display.FirstOperand);
-		valb = float.Parse(display.SecondOperand);
-		valc = float.Parse(display.ThirdOperand);
+		float.TryParse(display.FirstOperand, NumberStyles.Float, CultureInfo.InvariantCulture, out vala);
+		float.TryParse(display.SecondOperand, NumberStyles.Float, CultureInfo.InvariantCulture, out valb);
+		float.TryParse(display.ThirdOperand, NumberStyles.Float, CultureInfo.InvariantCulture, out valc);
 		if (vala >= 0f)
 		{
 			tipoa = 0;

@@ -1,5 +1,6 @@
 // Each test plays scene "2 grau" as the example builds it and taps as the example does.
 using System;
+using System.Globalization;
 using System.IO;
 using UnityEngine;
 using Xunit;
@@ -43,6 +44,17 @@ public class PlayerTests
         Assert.Contains("∆ = 1\n", player.equation.text);
         Assert.Contains("x' = 3\n", player.equation.text);
         Assert.Contains("x'' = 2\n", player.equation.text);
+        // A coefficient still shown as its letter counts as 0.
+        Press("Limpar", "Valor a", "1", "=", "Valor c", "-", "4", "=", "Calcular");
+        Assert.Contains("x' = 2\n", player.equation.text);
+        // The keypad's "." is the decimal point on a device whose culture writes a comma.
+        CultureInfo comma = (CultureInfo)CultureInfo.InvariantCulture.Clone();
+        comma.NumberFormat.NumberDecimalSeparator = ",";
+        comma.NumberFormat.NumberGroupSeparator = ".";
+        CultureInfo.CurrentCulture = comma;
+        Press("Limpar", "Valor a", ".", "5", "=", "Valor b", "-", "1", ".", "5", "=", "Valor c", "1", "=", "Calcular");
+        Assert.Contains("x' = 2\n", player.equation.text);
+        Assert.Contains("x'' = 1\n", player.equation.text);
     }
 
     [Fact]
