@@ -44,15 +44,12 @@ public class QuadraticSolver : MonoBehaviour
 
 	public virtual void Update()
 	{
-		float num = (float)Screen.width - (float)Screen.width / 1.04f;
 		Vector2 pixelOffset = GetComponent<GUIText>().pixelOffset;
-		pixelOffset.x = num;
-		Vector2 vector2 = (GetComponent<GUIText>().pixelOffset = pixelOffset);
-		int num2 = Screen.height - Screen.height / 6;
-		Vector2 pixelOffset2 = GetComponent<GUIText>().pixelOffset;
-		float num3 = num2;
-		pixelOffset2.y = num3;
-		Vector2 vector3 = (GetComponent<GUIText>().pixelOffset = pixelOffset2);
+		pixelOffset.x = Screen.width - Screen.width / 1.04f;
+		GetComponent<GUIText>().pixelOffset = pixelOffset;
+		pixelOffset = GetComponent<GUIText>().pixelOffset;
+		pixelOffset.y = Screen.height - Screen.height / 6;
+		GetComponent<GUIText>().pixelOffset = pixelOffset;
 		if (botao.valora == 0)
 		{
 			display.FirstOperand = "a";
@@ -127,7 +124,7 @@ public class QuadraticSolver : MonoBehaviour
 			TwoA = 2f * vala;
 			linha = (-1f * valb + raiz) / TwoA;
 			linha2 = (-1f * valb - raiz) / TwoA;
-			if ((double)delta >= 0.0)
+			if (delta >= 0f)
 			{
 				GetComponent<GUIText>().text = display.FirstOperand + "X² " + display.FourthOperand + display.SecondOperand + "X " + display.FifthOperand + display.ThirdOperand + " = 0\n" + "∆ = b² – 4.a.c\n" + "∆ = " + valb + "² – 4." + vala + "." + valc + "\n" + "∆ = " + quad + " – " + FourAC + "\n" + "∆ = " + delta + "\n\n" + "x = (– b ± √∆) / 2.a\n" + "x = (– " + valb + " ± √" + delta + ") / 2." + vala + "\n" + "x = (– " + valb + " ± " + raiz + ") / " + TwoA + "\n\n" + "x' = (– " + valb + " + " + raiz + ") / " + TwoA + "\n" + "x' = " + linha + "\n\n" + "x'' = (– " + valb + " – " + raiz + ") / " + TwoA + "\n" + "x'' = " + linha2 + "\n\n";
 			}
@@ -145,7 +142,7 @@ public class QuadraticSolver : MonoBehaviour
 			TwoA = 2f * vala;
 			linha = (-1f * valb + raiz) / TwoA;
 			linha2 = (-1f * valb - raiz) / TwoA;
-			if ((double)delta >= 0.0)
+			if (delta >= 0f)
 			{
 				GetComponent<GUIText>().text = display.FirstOperand + "X² " + display.FourthOperand + display.SecondOperand + "X " + display.FifthOperand + display.ThirdOperand + " = 0\n" + "∆ = b² – 4.a.c\n" + "∆ = " + valb + "² – 4.(" + vala + ")." + valc + "\n" + "∆ = " + quad + " + " + FourAC + "\n" + "∆ = " + delta + "\n\n" + "x = (– b ± √∆) / 2.a\n" + "x = (– " + valb + " ± √" + delta + ") / 2.(" + vala + ")\n" + "x = (– " + valb + " ± " + raiz + ") / " + TwoA + "\n\n" + "x' = (– " + valb + " + " + raiz + ") / " + TwoA + "\n" + "x' = " + linha + "\n\n" + "x'' = (– " + valb + " – " + raiz + ") / " + TwoA + "\n" + "x'' = " + linha2 + "\n\n";
 			}
@@ -163,7 +160,7 @@ public class QuadraticSolver : MonoBehaviour
 			TwoA = 2f * vala;
 			linha = (-1f * valb + raiz) / TwoA;
 			linha2 = (-1f * valb - raiz) / TwoA;
-			if ((double)delta >= 0.0)
+			if (delta >= 0f)
 			{
 				GetComponent<GUIText>().text = display.FirstOperand + "X² " + display.FourthOperand + display.SecondOperand + "X " + display.FifthOperand + display.ThirdOperand + " = 0\n" + "∆ = b² – 4.a.c\n" + "∆ = (" + valb + ")² – 4." + vala + "." + valc + "\n" + "∆ = " + quad + " - " + FourAC + "\n" + "∆ = " + delta + "\n\n" + "x = (– b ± √∆) / 2.a\n" + "x = (– (" + valb + ") ± √" + delta + ") / 2." + vala + "\n" + "x = ( " + valb * -1f + " ± " + raiz + ") / " + TwoA + "\n\n" + "x' = ( " + valb * -1f + " + " + raiz + ") / " + TwoA + "\n" + "x' = " + linha + "\n\n" + "x'' = ( " + valb * -1f + " – " + raiz + ") / " + TwoA + "\n" + "x'' = " + linha2 + "\n\n";
 			}
@@ -181,7 +178,7 @@ public class QuadraticSolver : MonoBehaviour
 			TwoA = 2f * vala;
 			linha = (-1f * valb + raiz) / TwoA;
 			linha2 = (-1f * valb - raiz) / TwoA;
-			if ((double)delta >= 0.0)
+			if (delta >= 0f)
 			{
 				GetComponent<GUIText>().text = display.FirstOperand + "X² " + display.FourthOperand + display.SecondOperand + "X " + display.FifthOperand + display.ThirdOperand + " = 0\n" + "∆ = b² – 4.a.c\n" + "∆ = " + valb + "² – 4." + vala + ".(" + valc + ")\n" + "∆ = " + quad + " + " + FourAC + "\n" + "∆ = " + delta + "\n\n" + "x = (– b ± √∆) / 2.a\n" + "x = (– " + valb + " ± √" + delta + ") / 2." + vala + "\n" + "x = (- " + valb + " ± " + raiz + ") / " + TwoA + "\n\n" + "x' = (- " + valb + " + " + raiz + ") / " + TwoA + "\n" + "x' = " + linha + "\n\n" + "x'' = (- " + valb + " – " + raiz + ") / " + TwoA + "\n" + "x'' = " + linha2 + "\n\n";
 			}
@@ -199,7 +196,7 @@ public class QuadraticSolver : MonoBehaviour
 			TwoA = 2f * vala;
 			linha = (-1f * valb + raiz) / TwoA;
 			linha2 = (-1f * valb - raiz) / TwoA;
-			if ((double)delta >= 0.0)
+			if (delta >= 0f)
 			{
 				GetComponent<GUIText>().text = display.FirstOperand + "X² " + display.FourthOperand + display.SecondOperand + "X " + display.FifthOperand + display.ThirdOperand + " = 0\n" + "∆ = b² – 4.a.c\n" + "∆ = (" + valb + ")² – 4.(" + vala + ")." + valc + "\n" + "∆ = " + quad + " + " + FourAC + "\n" + "∆ = " + delta + "\n\n" + "x = (– b ± √∆) / 2.a\n" + "x = (– (" + valb + ") ± √" + delta + ") / 2.(" + vala + ")\n" + "x = ( " + valb * -1f + " ± " + raiz + ") / " + TwoA + "\n\n" + "x' = ( " + valb * -1f + " + " + raiz + ") / " + TwoA + "\n" + "x' = " + linha + "\n\n" + "x'' = ( " + valb * -1f + " – " + raiz + ") / " + TwoA + "\n" + "x'' = " + linha2 + "\n\n";
 			}
@@ -217,7 +214,7 @@ public class QuadraticSolver : MonoBehaviour
 			TwoA = 2f * vala;
 			linha = (-1f * valb + raiz) / TwoA;
 			linha2 = (-1f * valb - raiz) / TwoA;
-			if ((double)delta >= 0.0)
+			if (delta >= 0f)
 			{
 				GetComponent<GUIText>().text = display.FirstOperand + "X² " + display.FourthOperand + display.SecondOperand + "X " + display.FifthOperand + display.ThirdOperand + " = 0\n" + "∆ = b² – 4.a.c\n" + "∆ = " + valb + "² – 4.(" + vala + ").(" + valc + ")\n" + "∆ = " + quad + " - " + FourAC + "\n" + "∆ = " + delta + "\n\n" + "x = (– b ± √∆) / 2.a\n" + "x = (– " + valb + " ± √" + delta + ") / 2.(" + vala + ")\n" + "x = (- " + valb + " ± " + raiz + ") / " + TwoA + "\n\n" + "x' = (- " + valb + " + " + raiz + ") / " + TwoA + "\n" + "x' = " + linha + "\n\n" + "x'' = (- " + valb + " – " + raiz + ") / " + TwoA + "\n" + "x'' = " + linha2 + "\n\n";
 			}
@@ -235,7 +232,7 @@ public class QuadraticSolver : MonoBehaviour
 			TwoA = 2f * vala;
 			linha = (-1f * valb + raiz) / TwoA;
 			linha2 = (-1f * valb - raiz) / TwoA;
-			if ((double)delta >= 0.0)
+			if (delta >= 0f)
 			{
 				GetComponent<GUIText>().text = display.FirstOperand + "X² " + display.FourthOperand + display.SecondOperand + "X " + display.FifthOperand + display.ThirdOperand + " = 0\n" + "∆ = b² – 4.a.c\n" + "∆ = (" + valb + ")² – 4." + vala + ".(" + valc + ")\n" + "∆ = " + quad + " + " + FourAC + "\n" + "∆ = " + delta + "\n\n" + "x = (– b ± √∆) / 2.a\n" + "x = (– (" + valb + ") ± √" + delta + ") / 2." + vala + "\n" + "x = ( " + valb * -1f + " ± " + raiz + ") / " + TwoA + "\n\n" + "x' = ( " + valb * -1f + " + " + raiz + ") / " + TwoA + "\n" + "x' = " + linha + "\n\n" + "x'' = ( " + valb * -1f + " – " + raiz + ") / " + TwoA + "\n" + "x'' = " + linha2 + "\n\n";
 			}
@@ -253,7 +250,7 @@ public class QuadraticSolver : MonoBehaviour
 			TwoA = 2f * vala;
 			linha = (-1f * valb + raiz) / TwoA;
 			linha2 = (-1f * valb - raiz) / TwoA;
-			if ((double)delta >= 0.0)
+			if (delta >= 0f)
 			{
 				GetComponent<GUIText>().text = display.FirstOperand + "X² " + display.FourthOperand + display.SecondOperand + "X " + display.FifthOperand + display.ThirdOperand + " = 0\n" + "∆ = b² – 4.a.c\n" + "∆ = (" + valb + ")² – 4.(" + vala + ").(" + valc + ")\n" + "∆ = " + quad + " - " + FourAC + "\n" + "∆ = " + delta + "\n\n" + "x = (– b ± √∆) / 2.a\n" + "x = (– (" + valb + ") ± √" + delta + ") / 2.(" + vala + ")\n" + "x = ( " + valb * -1f + " ± " + raiz + ") / " + TwoA + "\n\n" + "x' = ( " + valb * -1f + " + " + raiz + ") / " + TwoA + "\n" + "x' = " + linha + "\n\n" + "x'' = ( " + valb * -1f + " – " + raiz + ") / " + TwoA + "\n" + "x'' = " + linha2 + "\n\n";
 			}
