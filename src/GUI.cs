@@ -64,24 +64,24 @@ public class QuadraticSolver : MonoBehaviour
 		}
 		if (botao.menos2 == 1)
 		{
-			display.FourthOperand = string.Empty;
+			display.SignB = string.Empty;
 		}
 		if (botao.menos2 == 0)
 		{
-			display.FourthOperand = "+";
+			display.SignB = "+";
 		}
 		if (botao.menos3 == 1)
 		{
-			display.FifthOperand = string.Empty;
+			display.SignC = string.Empty;
 		}
 		if (botao.menos3 == 0)
 		{
-			display.FifthOperand = "+";
+			display.SignC = "+";
 		}
 		if (calcular == 0)
 		{
 			GetComponent<GUIText>().fontSize = Screen.width / 13;
-			GetComponent<GUIText>().text = display.FirstOperand + "X² " + display.FourthOperand + display.SecondOperand + "X " + display.FifthOperand + display.ThirdOperand + " = 0";
+			GetComponent<GUIText>().text = display.FirstOperand + "X² " + display.SignB + display.SecondOperand + "X " + display.SignC + display.ThirdOperand + " = 0";
 		}
 		if (calcular != 1)
 		{
@@ -126,11 +126,11 @@ public class QuadraticSolver : MonoBehaviour
 			linha2 = (-1f * valb - raiz) / TwoA;
 			if (delta >= 0f)
 			{
-				GetComponent<GUIText>().text = display.FirstOperand + "X² " + display.FourthOperand + display.SecondOperand + "X " + display.FifthOperand + display.ThirdOperand + " = 0\n" + "∆ = b² – 4.a.c\n" + "∆ = " + valb + "² – 4." + vala + "." + valc + "\n" + "∆ = " + quad + " – " + FourAC + "\n" + "∆ = " + delta + "\n\n" + "x = (– b ± √∆) / 2.a\n" + "x = (– " + valb + " ± √" + delta + ") / 2." + vala + "\n" + "x = (– " + valb + " ± " + raiz + ") / " + TwoA + "\n\n" + "x' = (– " + valb + " + " + raiz + ") / " + TwoA + "\n" + "x' = " + linha + "\n\n" + "x'' = (– " + valb + " – " + raiz + ") / " + TwoA + "\n" + "x'' = " + linha2 + "\n\n";
+				GetComponent<GUIText>().text = display.FirstOperand + "X² " + display.SignB + display.SecondOperand + "X " + display.SignC + display.ThirdOperand + " = 0\n" + "∆ = b² – 4.a.c\n" + "∆ = " + valb + "² – 4." + vala + "." + valc + "\n" + "∆ = " + quad + " – " + FourAC + "\n" + "∆ = " + delta + "\n\n" + "x = (– b ± √∆) / 2.a\n" + "x = (– " + valb + " ± √" + delta + ") / 2." + vala + "\n" + "x = (– " + valb + " ± " + raiz + ") / " + TwoA + "\n\n" + "x' = (– " + valb + " + " + raiz + ") / " + TwoA + "\n" + "x' = " + linha + "\n\n" + "x'' = (– " + valb + " – " + raiz + ") / " + TwoA + "\n" + "x'' = " + linha2 + "\n\n";
 			}
 			else
 			{
-				GetComponent<GUIText>().text = display.FirstOperand + "X² " + display.FourthOperand + display.SecondOperand + "X " + display.FifthOperand + display.ThirdOperand + " = 0\n" + "∆ = b² – 4.a.c\n" + "∆ = " + valb + "² – 4." + vala + "." + valc + "\n" + "∆ = " + quad + " – " + FourAC + "\n" + "∆ = " + delta + "\n\n" + "Não pertence ao conjunto \ndos números Reais.";
+				GetComponent<GUIText>().text = display.FirstOperand + "X² " + display.SignB + display.SecondOperand + "X " + display.SignC + display.ThirdOperand + " = 0\n" + "∆ = b² – 4.a.c\n" + "∆ = " + valb + "² – 4." + vala + "." + valc + "\n" + "∆ = " + quad + " – " + FourAC + "\n" + "∆ = " + delta + "\n\n" + "Não pertence ao conjunto \ndos números Reais.";
 			}
 		}
 		if (tipoa == 1 && tipob == 0 && tipoc == 0)
@@ -144,11 +144,11 @@ public class QuadraticSolver : MonoBehaviour
 			linha2 = (-1f * valb - raiz) / TwoA;
 			if (delta >= 0f)
 			{
-				GetComponent<GUIText>().text = display.FirstOperand + "X² " + display.FourthOperand + display.SecondOperand + "X " + display.FifthOperand + display.ThirdOperand + " = 0\n" + "∆ = b² – 4.a.c\n" + "∆ = " + valb + "² – 4.(" + vala + ")." + valc + "\n" + "∆ = " + quad + " + " + FourAC + "\n" + "∆ = " + delta + "\n\n" + "x = (– b ± √∆) / 2.a\n" + "x = (– " + valb + " ± √" + delta + ") / 2.(" + vala + ")\n" + "x = (– " + valb + " ± " + raiz + ") / " + TwoA + "\n\n" + "x' = (– " + valb + " + " + raiz + ") / " + TwoA + "\n" + "x' = " + linha + "\n\n" + "x'' = (– " + valb + " – " + raiz + ") / " + TwoA + "\n" + "x'' = " + linha2 + "\n\n";
+				GetComponent<GUIText>().text = display.FirstOperand + "X² " + display.SignB + display.SecondOperand + "X " + display.SignC + display.ThirdOperand + " = 0\n" + "∆ = b² – 4.a.c\n" + "∆ = " + valb + "² – 4.(" + vala + ")." + valc + "\n" + "∆ = " + quad + " + " + FourAC + "\n" + "∆ = " + delta + "\n\n" + "x = (– b ± √∆) / 2.a\n" + "x = (– " + valb + " ± √" + delta + ") / 2.(" + vala + ")\n" + "x = (– " + valb + " ± " + raiz + ") / " + TwoA + "\n\n" + "x' = (– " + valb + " + " + raiz + ") / " + TwoA + "\n" + "x' = " + linha + "\n\n" + "x'' = (– " + valb + " – " + raiz + ") / " + TwoA + "\n" + "x'' = " + linha2 + "\n\n";
 			}
 			else
 			{
-				GetComponent<GUIText>().text = display.FirstOperand + "X² " + display.FourthOperand + display.SecondOperand + "X " + display.FifthOperand + display.ThirdOperand + " = 0\n" + "∆ = b² – 4.a.c\n" + "∆ = " + valb + "² – 4.(" + vala + ")." + valc + "\n" + "∆ = " + quad + " + " + FourAC + "\n" + "∆ = " + delta + "\n\n" + "Não pertence ao conjunto \ndos números Reais.";
+				GetComponent<GUIText>().text = display.FirstOperand + "X² " + display.SignB + display.SecondOperand + "X " + display.SignC + display.ThirdOperand + " = 0\n" + "∆ = b² – 4.a.c\n" + "∆ = " + valb + "² – 4.(" + vala + ")." + valc + "\n" + "∆ = " + quad + " + " + FourAC + "\n" + "∆ = " + delta + "\n\n" + "Não pertence ao conjunto \ndos números Reais.";
 			}
 		}
 		if (tipoa == 0 && tipob == 1 && tipoc == 0)
@@ -162,11 +162,11 @@ public class QuadraticSolver : MonoBehaviour
 			linha2 = (-1f * valb - raiz) / TwoA;
 			if (delta >= 0f)
 			{
-				GetComponent<GUIText>().text = display.FirstOperand + "X² " + display.FourthOperand + display.SecondOperand + "X " + display.FifthOperand + display.ThirdOperand + " = 0\n" + "∆ = b² – 4.a.c\n" + "∆ = (" + valb + ")² – 4." + vala + "." + valc + "\n" + "∆ = " + quad + " - " + FourAC + "\n" + "∆ = " + delta + "\n\n" + "x = (– b ± √∆) / 2.a\n" + "x = (– (" + valb + ") ± √" + delta + ") / 2." + vala + "\n" + "x = ( " + valb * -1f + " ± " + raiz + ") / " + TwoA + "\n\n" + "x' = ( " + valb * -1f + " + " + raiz + ") / " + TwoA + "\n" + "x' = " + linha + "\n\n" + "x'' = ( " + valb * -1f + " – " + raiz + ") / " + TwoA + "\n" + "x'' = " + linha2 + "\n\n";
+				GetComponent<GUIText>().text = display.FirstOperand + "X² " + display.SignB + display.SecondOperand + "X " + display.SignC + display.ThirdOperand + " = 0\n" + "∆ = b² – 4.a.c\n" + "∆ = (" + valb + ")² – 4." + vala + "." + valc + "\n" + "∆ = " + quad + " - " + FourAC + "\n" + "∆ = " + delta + "\n\n" + "x = (– b ± √∆) / 2.a\n" + "x = (– (" + valb + ") ± √" + delta + ") / 2." + vala + "\n" + "x = ( " + valb * -1f + " ± " + raiz + ") / " + TwoA + "\n\n" + "x' = ( " + valb * -1f + " + " + raiz + ") / " + TwoA + "\n" + "x' = " + linha + "\n\n" + "x'' = ( " + valb * -1f + " – " + raiz + ") / " + TwoA + "\n" + "x'' = " + linha2 + "\n\n";
 			}
 			else
 			{
-				GetComponent<GUIText>().text = display.FirstOperand + "X² " + display.FourthOperand + display.SecondOperand + "X " + display.FifthOperand + display.ThirdOperand + " = 0\n" + "∆ = b² – 4.a.c\n" + "∆ = (" + valb + ")² – 4." + vala + "." + valc + "\n" + "∆ = " + quad + " - " + FourAC + "\n" + "∆ = " + delta + "\n\n" + "Não pertence ao conjunto \ndos números Reais.";
+				GetComponent<GUIText>().text = display.FirstOperand + "X² " + display.SignB + display.SecondOperand + "X " + display.SignC + display.ThirdOperand + " = 0\n" + "∆ = b² – 4.a.c\n" + "∆ = (" + valb + ")² – 4." + vala + "." + valc + "\n" + "∆ = " + quad + " - " + FourAC + "\n" + "∆ = " + delta + "\n\n" + "Não pertence ao conjunto \ndos números Reais.";
 			}
 		}
 		if (tipoa == 0 && tipob == 0 && tipoc == 1)
@@ -180,11 +180,11 @@ public class QuadraticSolver : MonoBehaviour
 			linha2 = (-1f * valb - raiz) / TwoA;
 			if (delta >= 0f)
 			{
-				GetComponent<GUIText>().text = display.FirstOperand + "X² " + display.FourthOperand + display.SecondOperand + "X " + display.FifthOperand + display.ThirdOperand + " = 0\n" + "∆ = b² – 4.a.c\n" + "∆ = " + valb + "² – 4." + vala + ".(" + valc + ")\n" + "∆ = " + quad + " + " + FourAC + "\n" + "∆ = " + delta + "\n\n" + "x = (– b ± √∆) / 2.a\n" + "x = (– " + valb + " ± √" + delta + ") / 2." + vala + "\n" + "x = (- " + valb + " ± " + raiz + ") / " + TwoA + "\n\n" + "x' = (- " + valb + " + " + raiz + ") / " + TwoA + "\n" + "x' = " + linha + "\n\n" + "x'' = (- " + valb + " – " + raiz + ") / " + TwoA + "\n" + "x'' = " + linha2 + "\n\n";
+				GetComponent<GUIText>().text = display.FirstOperand + "X² " + display.SignB + display.SecondOperand + "X " + display.SignC + display.ThirdOperand + " = 0\n" + "∆ = b² – 4.a.c\n" + "∆ = " + valb + "² – 4." + vala + ".(" + valc + ")\n" + "∆ = " + quad + " + " + FourAC + "\n" + "∆ = " + delta + "\n\n" + "x = (– b ± √∆) / 2.a\n" + "x = (– " + valb + " ± √" + delta + ") / 2." + vala + "\n" + "x = (- " + valb + " ± " + raiz + ") / " + TwoA + "\n\n" + "x' = (- " + valb + " + " + raiz + ") / " + TwoA + "\n" + "x' = " + linha + "\n\n" + "x'' = (- " + valb + " – " + raiz + ") / " + TwoA + "\n" + "x'' = " + linha2 + "\n\n";
 			}
 			else
 			{
-				GetComponent<GUIText>().text = display.FirstOperand + "X² " + display.FourthOperand + display.SecondOperand + "X " + display.FifthOperand + display.ThirdOperand + " = 0\n" + "∆ = b² – 4.a.c\n" + "∆ = " + valb + "² – 4." + vala + ".(" + valc + ")\n" + "∆ = " + quad + " + " + FourAC + "\n" + "∆ = " + delta + "\n\n" + "Não pertence ao conjunto \ndos números Reais.";
+				GetComponent<GUIText>().text = display.FirstOperand + "X² " + display.SignB + display.SecondOperand + "X " + display.SignC + display.ThirdOperand + " = 0\n" + "∆ = b² – 4.a.c\n" + "∆ = " + valb + "² – 4." + vala + ".(" + valc + ")\n" + "∆ = " + quad + " + " + FourAC + "\n" + "∆ = " + delta + "\n\n" + "Não pertence ao conjunto \ndos números Reais.";
 			}
 		}
 		if (tipoa == 1 && tipob == 1 && tipoc == 0)
@@ -198,11 +198,11 @@ public class QuadraticSolver : MonoBehaviour
 			linha2 = (-1f * valb - raiz) / TwoA;
 			if (delta >= 0f)
 			{
-				GetComponent<GUIText>().text = display.FirstOperand + "X² " + display.FourthOperand + display.SecondOperand + "X " + display.FifthOperand + display.ThirdOperand + " = 0\n" + "∆ = b² – 4.a.c\n" + "∆ = (" + valb + ")² – 4.(" + vala + ")." + valc + "\n" + "∆ = " + quad + " + " + FourAC + "\n" + "∆ = " + delta + "\n\n" + "x = (– b ± √∆) / 2.a\n" + "x = (– (" + valb + ") ± √" + delta + ") / 2.(" + vala + ")\n" + "x = ( " + valb * -1f + " ± " + raiz + ") / " + TwoA + "\n\n" + "x' = ( " + valb * -1f + " + " + raiz + ") / " + TwoA + "\n" + "x' = " + linha + "\n\n" + "x'' = ( " + valb * -1f + " – " + raiz + ") / " + TwoA + "\n" + "x'' = " + linha2 + "\n\n";
+				GetComponent<GUIText>().text = display.FirstOperand + "X² " + display.SignB + display.SecondOperand + "X " + display.SignC + display.ThirdOperand + " = 0\n" + "∆ = b² – 4.a.c\n" + "∆ = (" + valb + ")² – 4.(" + vala + ")." + valc + "\n" + "∆ = " + quad + " + " + FourAC + "\n" + "∆ = " + delta + "\n\n" + "x = (– b ± √∆) / 2.a\n" + "x = (– (" + valb + ") ± √" + delta + ") / 2.(" + vala + ")\n" + "x = ( " + valb * -1f + " ± " + raiz + ") / " + TwoA + "\n\n" + "x' = ( " + valb * -1f + " + " + raiz + ") / " + TwoA + "\n" + "x' = " + linha + "\n\n" + "x'' = ( " + valb * -1f + " – " + raiz + ") / " + TwoA + "\n" + "x'' = " + linha2 + "\n\n";
 			}
 			else
 			{
-				GetComponent<GUIText>().text = display.FirstOperand + "X² " + display.FourthOperand + display.SecondOperand + "X " + display.FifthOperand + display.ThirdOperand + " = 0\n" + "∆ = b² – 4.a.c\n" + "∆ = (" + valb + ")² – 4.(" + vala + ")." + valc + "\n" + "∆ = " + quad + " + " + FourAC + "\n" + "∆ = " + delta + "\n\n" + "Não pertence ao conjunto \ndos números Reais.";
+				GetComponent<GUIText>().text = display.FirstOperand + "X² " + display.SignB + display.SecondOperand + "X " + display.SignC + display.ThirdOperand + " = 0\n" + "∆ = b² – 4.a.c\n" + "∆ = (" + valb + ")² – 4.(" + vala + ")." + valc + "\n" + "∆ = " + quad + " + " + FourAC + "\n" + "∆ = " + delta + "\n\n" + "Não pertence ao conjunto \ndos números Reais.";
 			}
 		}
 		if (tipoa == 1 && tipob == 0 && tipoc == 1)
@@ -216,11 +216,11 @@ public class QuadraticSolver : MonoBehaviour
 			linha2 = (-1f * valb - raiz) / TwoA;
 			if (delta >= 0f)
 			{
-				GetComponent<GUIText>().text = display.FirstOperand + "X² " + display.FourthOperand + display.SecondOperand + "X " + display.FifthOperand + display.ThirdOperand + " = 0\n" + "∆ = b² – 4.a.c\n" + "∆ = " + valb + "² – 4.(" + vala + ").(" + valc + ")\n" + "∆ = " + quad + " - " + FourAC + "\n" + "∆ = " + delta + "\n\n" + "x = (– b ± √∆) / 2.a\n" + "x = (– " + valb + " ± √" + delta + ") / 2.(" + vala + ")\n" + "x = (- " + valb + " ± " + raiz + ") / " + TwoA + "\n\n" + "x' = (- " + valb + " + " + raiz + ") / " + TwoA + "\n" + "x' = " + linha + "\n\n" + "x'' = (- " + valb + " – " + raiz + ") / " + TwoA + "\n" + "x'' = " + linha2 + "\n\n";
+				GetComponent<GUIText>().text = display.FirstOperand + "X² " + display.SignB + display.SecondOperand + "X " + display.SignC + display.ThirdOperand + " = 0\n" + "∆ = b² – 4.a.c\n" + "∆ = " + valb + "² – 4.(" + vala + ").(" + valc + ")\n" + "∆ = " + quad + " - " + FourAC + "\n" + "∆ = " + delta + "\n\n" + "x = (– b ± √∆) / 2.a\n" + "x = (– " + valb + " ± √" + delta + ") / 2.(" + vala + ")\n" + "x = (- " + valb + " ± " + raiz + ") / " + TwoA + "\n\n" + "x' = (- " + valb + " + " + raiz + ") / " + TwoA + "\n" + "x' = " + linha + "\n\n" + "x'' = (- " + valb + " – " + raiz + ") / " + TwoA + "\n" + "x'' = " + linha2 + "\n\n";
 			}
 			else
 			{
-				GetComponent<GUIText>().text = display.FirstOperand + "X² " + display.FourthOperand + display.SecondOperand + "X " + display.FifthOperand + display.ThirdOperand + " = 0\n" + "∆ = b² – 4.a.c\n" + "∆ = " + valb + "² – 4.(" + vala + ").(" + valc + ")\n" + "∆ = " + quad + " - " + FourAC + "\n" + "∆ = " + delta + "\n\n" + "Não pertence ao conjunto \ndos números Reais.";
+				GetComponent<GUIText>().text = display.FirstOperand + "X² " + display.SignB + display.SecondOperand + "X " + display.SignC + display.ThirdOperand + " = 0\n" + "∆ = b² – 4.a.c\n" + "∆ = " + valb + "² – 4.(" + vala + ").(" + valc + ")\n" + "∆ = " + quad + " - " + FourAC + "\n" + "∆ = " + delta + "\n\n" + "Não pertence ao conjunto \ndos números Reais.";
 			}
 		}
 		if (tipoa == 0 && tipob == 1 && tipoc == 1)
@@ -234,11 +234,11 @@ public class QuadraticSolver : MonoBehaviour
 			linha2 = (-1f * valb - raiz) / TwoA;
 			if (delta >= 0f)
 			{
-				GetComponent<GUIText>().text = display.FirstOperand + "X² " + display.FourthOperand + display.SecondOperand + "X " + display.FifthOperand + display.ThirdOperand + " = 0\n" + "∆ = b² – 4.a.c\n" + "∆ = (" + valb + ")² – 4." + vala + ".(" + valc + ")\n" + "∆ = " + quad + " + " + FourAC + "\n" + "∆ = " + delta + "\n\n" + "x = (– b ± √∆) / 2.a\n" + "x = (– (" + valb + ") ± √" + delta + ") / 2." + vala + "\n" + "x = ( " + valb * -1f + " ± " + raiz + ") / " + TwoA + "\n\n" + "x' = ( " + valb * -1f + " + " + raiz + ") / " + TwoA + "\n" + "x' = " + linha + "\n\n" + "x'' = ( " + valb * -1f + " – " + raiz + ") / " + TwoA + "\n" + "x'' = " + linha2 + "\n\n";
+				GetComponent<GUIText>().text = display.FirstOperand + "X² " + display.SignB + display.SecondOperand + "X " + display.SignC + display.ThirdOperand + " = 0\n" + "∆ = b² – 4.a.c\n" + "∆ = (" + valb + ")² – 4." + vala + ".(" + valc + ")\n" + "∆ = " + quad + " + " + FourAC + "\n" + "∆ = " + delta + "\n\n" + "x = (– b ± √∆) / 2.a\n" + "x = (– (" + valb + ") ± √" + delta + ") / 2." + vala + "\n" + "x = ( " + valb * -1f + " ± " + raiz + ") / " + TwoA + "\n\n" + "x' = ( " + valb * -1f + " + " + raiz + ") / " + TwoA + "\n" + "x' = " + linha + "\n\n" + "x'' = ( " + valb * -1f + " – " + raiz + ") / " + TwoA + "\n" + "x'' = " + linha2 + "\n\n";
 			}
 			else
 			{
-				GetComponent<GUIText>().text = display.FirstOperand + "X² " + display.FourthOperand + display.SecondOperand + "X " + display.FifthOperand + display.ThirdOperand + " = 0\n" + "∆ = b² – 4.a.c\n" + "∆ = (" + valb + ")² – 4." + vala + ".(" + valc + ")\n" + "∆ = " + quad + " + " + FourAC + "\n" + "∆ = " + delta + "\n\n" + "Não pertence ao conjunto \ndos números Reais.";
+				GetComponent<GUIText>().text = display.FirstOperand + "X² " + display.SignB + display.SecondOperand + "X " + display.SignC + display.ThirdOperand + " = 0\n" + "∆ = b² – 4.a.c\n" + "∆ = (" + valb + ")² – 4." + vala + ".(" + valc + ")\n" + "∆ = " + quad + " + " + FourAC + "\n" + "∆ = " + delta + "\n\n" + "Não pertence ao conjunto \ndos números Reais.";
 			}
 		}
 		if (tipoa == 1 && tipob == 1 && tipoc == 1)
@@ -252,11 +252,11 @@ public class QuadraticSolver : MonoBehaviour
 			linha2 = (-1f * valb - raiz) / TwoA;
 			if (delta >= 0f)
 			{
-				GetComponent<GUIText>().text = display.FirstOperand + "X² " + display.FourthOperand + display.SecondOperand + "X " + display.FifthOperand + display.ThirdOperand + " = 0\n" + "∆ = b² – 4.a.c\n" + "∆ = (" + valb + ")² – 4.(" + vala + ").(" + valc + ")\n" + "∆ = " + quad + " - " + FourAC + "\n" + "∆ = " + delta + "\n\n" + "x = (– b ± √∆) / 2.a\n" + "x = (– (" + valb + ") ± √" + delta + ") / 2.(" + vala + ")\n" + "x = ( " + valb * -1f + " ± " + raiz + ") / " + TwoA + "\n\n" + "x' = ( " + valb * -1f + " + " + raiz + ") / " + TwoA + "\n" + "x' = " + linha + "\n\n" + "x'' = ( " + valb * -1f + " – " + raiz + ") / " + TwoA + "\n" + "x'' = " + linha2 + "\n\n";
+				GetComponent<GUIText>().text = display.FirstOperand + "X² " + display.SignB + display.SecondOperand + "X " + display.SignC + display.ThirdOperand + " = 0\n" + "∆ = b² – 4.a.c\n" + "∆ = (" + valb + ")² – 4.(" + vala + ").(" + valc + ")\n" + "∆ = " + quad + " - " + FourAC + "\n" + "∆ = " + delta + "\n\n" + "x = (– b ± √∆) / 2.a\n" + "x = (– (" + valb + ") ± √" + delta + ") / 2.(" + vala + ")\n" + "x = ( " + valb * -1f + " ± " + raiz + ") / " + TwoA + "\n\n" + "x' = ( " + valb * -1f + " + " + raiz + ") / " + TwoA + "\n" + "x' = " + linha + "\n\n" + "x'' = ( " + valb * -1f + " – " + raiz + ") / " + TwoA + "\n" + "x'' = " + linha2 + "\n\n";
 			}
 			else
 			{
-				GetComponent<GUIText>().text = display.FirstOperand + "X² " + display.FourthOperand + display.SecondOperand + "X " + display.FifthOperand + display.ThirdOperand + " = 0\n" + "∆ = b² – 4.a.c\n" + "∆ = (" + valb + ")² – 4.(" + vala + ").(" + valc + ")\n" + "∆ = " + quad + " - " + FourAC + "\n" + "∆ = " + delta + "\n\n" + "Não pertence ao conjunto \ndos números Reais.";
+				GetComponent<GUIText>().text = display.FirstOperand + "X² " + display.SignB + display.SecondOperand + "X " + display.SignC + display.ThirdOperand + " = 0\n" + "∆ = b² – 4.a.c\n" + "∆ = (" + valb + ")² – 4.(" + vala + ").(" + valc + ")\n" + "∆ = " + quad + " - " + FourAC + "\n" + "∆ = " + delta + "\n\n" + "Não pertence ao conjunto \ndos números Reais.";
 			}
 		}
 	}

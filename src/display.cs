@@ -10,9 +10,9 @@ public class display : UnityEngine.MonoBehaviour {
     [System.NonSerialized]
     public static string ThirdOperand;
     [System.NonSerialized]
-    public static string FourthOperand;
+    public static string SignB;
     [System.NonSerialized]
-    public static string FifthOperand;
+    public static string SignC;
     public display() {
     }
     public virtual void  Start() {
@@ -20,8 +20,8 @@ public class display : UnityEngine.MonoBehaviour {
         FirstOperand = string.Empty;
         SecondOperand = string.Empty;
         ThirdOperand = string.Empty;
-        FourthOperand = string.Empty;
-        FifthOperand = string.Empty;
+        SignB = string.Empty;
+        SignC = string.Empty;
     }
     public virtual void  Update() {
         UnityEngine.Vector2 offset = disp.pixelOffset;
